@@ -34,7 +34,7 @@ public static class Player
 				o.SendMessage("OnClick");
 		}
 		Send("Update");
-		Console.WriteLine(string.Join(", ", GameObject.scene.Where(o => o.activeInHierarchy).Select(Show)));
+		Console.WriteLine(string.Join(", ", Active().Select(Show)));
 	}
 
 	static string Show(GameObject o)
@@ -45,9 +45,11 @@ public static class Player
 		return o.name + (r != null ? " (" + r.sprite.name + ")" : b?.normalSprite != null ? " (" + b.normalSprite + ")" : a != null && !a.isPlaying ? " (paused)" : "");
 	}
 
+	static GameObject[] Active() => GameObject.scene.Where(o => o.activeInHierarchy).ToArray();
+
 	static void Send(string method)
 	{
-		foreach (var o in GameObject.scene.Where(o => o.activeInHierarchy).ToArray())
+		foreach (var o in Active())
 			o.SendMessage(method);
 	}
 

@@ -90,16 +90,15 @@ public static class Player
 	static void Play()
 	{
 		var g = Make("Girls").AddComponent<GirlManager>();
-		g.isMom = false;
-		var mom = g.mMomShow = Make("Mom", null, false);
-		var baby = g.mBabyShow = Make("Baby");
+		var mom = g.mMomShow = Make("Mom");
+		var baby = g.mBabyShow = Make("Baby", null, false);
 		g.mMomObject = Button("To mom", g.OnChangeObjectClick).gameObject;
 		g.mBabyObject = Button("To baby", g.OnChangeObjectClick).gameObject;
-		g.mBabyObject.SetActive(false);
-		g.scrollView_mom_option = Make("Mom options", null, false).AddComponent<UIScrollView>();
-		g.scrollView_baby_option = Make("Baby options").AddComponent<UIScrollView>();
-		g.scrollView_mom_detail = Make("Mom details", null, false).AddComponent<UIScrollView>();
-		g.scrollView_baby_detail = Make("Baby details").AddComponent<UIScrollView>();
+		g.mMomObject.SetActive(false);
+		g.scrollView_mom_option = Make("Mom options").AddComponent<UIScrollView>();
+		g.scrollView_baby_option = Make("Baby options", null, false).AddComponent<UIScrollView>();
+		g.scrollView_mom_detail = Make("Mom details").AddComponent<UIScrollView>();
+		g.scrollView_baby_detail = Make("Baby details", null, false).AddComponent<UIScrollView>();
 		var dresses = Make("Dresses", mom);
 		var tops = Make("Tops", mom);
 		var quanChip = Make("Quan chip", mom);

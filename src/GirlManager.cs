@@ -24,8 +24,8 @@ public class GirlManager : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		// Resets the stored choice on every start, whatever isMom holds.
-		PlayerPrefs.SetInt("mom_baby", 0);
+		// Stores the choice the scene starts with.
+		PlayerPrefs.SetInt("mom_baby", isMom ? 1 : 0);
 	}
 	
 	// Update is called once per frame

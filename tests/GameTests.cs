@@ -75,28 +75,27 @@ public class GameTests
 	[Fact]
 	public void ToMomAndToBabySwitchTheShownGirl()
 	{
-		PlayerPrefs.SetInt("mom_baby", 1);
+		PlayerPrefs.SetInt("mom_baby", 0);
 		Player.Frame("Play");
+		Assert.Equal(1, PlayerPrefs.GetInt("mom_baby"));
+		Player.Frame("To baby");
 		Assert.Equal(0, PlayerPrefs.GetInt("mom_baby"));
+		Assert.True(Shown("Vay b1 item"));
+		Assert.True(Shown("To mom"));
+		Assert.False(Shown("Mom"));
+		Assert.False(Shown("Vay 1 item"));
 		Player.Frame("To mom");
 		Assert.Equal(1, PlayerPrefs.GetInt("mom_baby"));
 		Assert.True(Shown("Hair"));
 		Assert.True(Shown("Vay 1 item"));
-		Assert.True(Shown("To baby"));
 		Assert.False(Shown("Baby"));
 		Assert.False(Shown("Vay b1 item"));
-		Player.Frame("To baby");
-		Assert.Equal(0, PlayerPrefs.GetInt("mom_baby"));
-		Assert.True(Shown("Vay b1 item"));
-		Assert.False(Shown("Mom"));
-		Assert.False(Shown("Vay 1 item"));
 	}
 
 	[Fact]
 	public void MomWearRules()
 	{
 		Player.Frame("Play");
-		Player.Frame("To mom");
 		Player.Frame("Vay 1 item");
 		Assert.True(Shown("Vay 1"));
 		Assert.False(Shown("Quan chip"));
@@ -118,6 +117,7 @@ public class GameTests
 	public void BabyWearRules()
 	{
 		Player.Frame("Play");
+		Player.Frame("To baby");
 		Player.Frame("Vay b1 item");
 		Player.Frame("Ao b1 item");
 		Assert.False(Shown("Vay b1"));
@@ -136,7 +136,6 @@ public class GameTests
 	public void HairItemsSwapHideAndShowTheSprite()
 	{
 		Player.Frame("Play");
-		Player.Frame("To mom");
 		var hair = GameObject.Find("Hair").GetComponent<SpriteRenderer>();
 		Player.Frame("hair 2 item");
 		Assert.Equal("hair 2", hair.sprite.name);
